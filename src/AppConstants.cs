@@ -1,0 +1,25 @@
+using UnityEngine;
+using tk2dRuntime.TileMap;
+
+/// <summary>
+/// Key names for flags saved through PlayerPrefsX; renaming one orphans values already saved under
+/// the old name.
+/// </summary>
+public class AppConstants : MonoBehaviour {
+
+	public const string CHECK_LEVEL_1_LOCKED = "LEVEL_1_LOCKED";
+	public const string CHECK_LEVEL_2_LOCKED = "LEVEL_2_LOCKED";
+	public const string CHECK_LEVEL_3_LOCKED = "LEVEL_3_LOCKED";
+	public const string CHECK_LEVEL_4_LOCKED = "LEVEL_4_LOCKED";
+	public const string CHECK_LEVEL_5_LOCKED = "LEVEL_5_LOCKED";
+	public const string CHECK_LEVEL_6_LOCKED = "LEVEL_6_LOCKED";
+	public const string CHECK_LEVEL_7_LOCKED = "LEVEL_7_LOCKED";
+	public const string CHECK_LEVEL_8_LOCKED = "LEVEL_8_LOCKED";
+	public const string CHECK_LEVEL_9_LOCKED = "LEVEL_9_LOCKED";
+	public const string CHECK_LEVEL_10_LOCKED = "LEVEL_10_LOCKED";
+	/// <summary>
+	/// Its key name differs from the constant name, so search by the string when tracing saved
+	/// data.
+	/// </summary>
+	public const string IS_FIRST_TIME = "first_time_lock_items";
+}

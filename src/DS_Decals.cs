@@ -1,0 +1,16 @@
+using UnityEngine;
+using System.Collections.Concurrent;
+using Edelweiss.DecalSystem;
+
+public class DS_Decals : Decals
+{
+    /// <summary>
+    /// Makes every decals renderer created for this Decals a DS_DecalsMeshRenderer instead of the
+    /// base renderer type.
+    /// </summary>
+    protected override DecalsMeshRenderer AddDecalsMeshRendererComponentToGameObject(GameObject a_GameObject)
+    {
+        DecalsMeshRenderer l_DecalsMeshRenderer = a_GameObject.AddComponent<DS_DecalsMeshRenderer>();
+        return l_DecalsMeshRenderer;
+    }
+}

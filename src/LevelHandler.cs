@@ -1,0 +1,16 @@
+using UnityEngine;
+
+/// <summary>
+/// Has no behaviour; kept only as an attachable component.
+/// </summary>
+public class LevelHandler : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {	
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	}
+}
