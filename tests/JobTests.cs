@@ -1,6 +1,5 @@
 // One test a job (../shared/DESIGN.md), each on a fresh example scene run through the engine
 // stand-in's frames. GameManager and the scene are shared, so the tests run one at a time.
-using System;
 using UnityEngine;
 using Xunit;
 
