@@ -23,16 +23,17 @@ Scene.Report();
 Dictionary<string, string> buttons = new Dictionary<string, string> { { "pause", "PauseBtnUp" }, { "resume", "resume" }, { "menu", "main_menu" } };
 string line;
 while ((line = Console.ReadLine()) != null && line != "quit") {
-	GameObject freemode = GameObject.Find("Freemode");
 	if (int.TryParse(line, out int frames)) {
 		Scene.Frames(frames);
 	} else if (line == "c") {
 		Application.RunFrame(Scene.FrameLength, KeyCode.C);
-	} else if (buttons.ContainsKey(line) && freemode == null) {
-		Console.WriteLine("This scene has no Freemode object.");
-		continue;
-	} else if (buttons.ContainsKey(line)) {
-		freemode.SendMessage(buttons[line]);
+	} else if (buttons.TryGetValue(line, out string message)) {
+		GameObject freemode = GameObject.Find("Freemode");
+		if (freemode == null) {
+			Console.WriteLine("This scene has no Freemode object.");
+			continue;
+		}
+		freemode.SendMessage(message);
 		Scene.Frames(1);
 	} else {
 		Console.WriteLine("Commands: a number of frames, c, pause, resume, menu, quit");
