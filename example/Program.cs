@@ -66,8 +66,8 @@ public static class Scene {
 		new GameObject("SUV_exterior001").AddComponent<MeshRenderer>().materials = new[] { new Material { color = new Color(0.5f, 0.5f, 0.5f) } };
 		new GameObject("MyArrow").AddComponent<MeshRenderer>();
 		new GameObject("Arrow");
-		for (int i = 1; i <= 8; i++) {
-			new GameObject("Level" + i).transform.position = Quaternion.Euler(0, 40 * i, 0) * new Vector3(0, 0, 50);
+		for (int i = 1; i <= 10; i++) {
+			new GameObject("Level" + i).transform.position = Quaternion.Euler(0, 30 * i, 0) * new Vector3(0, 0, 50);
 		}
 		GameObject camera = new GameObject("Camera");
 		camera.AddComponent<Camera>();

@@ -46,11 +46,10 @@ public class ArrowHandler : MonoBehaviour {
 				GameObject.Find("Arrow").transform.LookAt(GameObject.Find("Level8").transform);
 				break;
 			case 9:
-				// Levels 9 and 10 also point at "Level8" as written.
-				GameObject.Find("Arrow").transform.LookAt(GameObject.Find("Level8").transform);
+				GameObject.Find("Arrow").transform.LookAt(GameObject.Find("Level9").transform);
 				break;
 			case 10:
-				GameObject.Find("Arrow").transform.LookAt(GameObject.Find("Level8").transform);
+				GameObject.Find("Arrow").transform.LookAt(GameObject.Find("Level10").transform);
 				break;
 			// Levels outside 1 to 10 leave the arrow as it was.
 			default:

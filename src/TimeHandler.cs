@@ -14,7 +14,8 @@ public class TimeHandler : MonoBehaviour {
 	void Update () {
 		if (GameManager.Instance.b_IsTimeEnable && !GameManager.Instance.b_IsGameOver)
 		{
-			// When the hundredths run out, borrow one second, or a minute when seconds are also 0.
+			// When the hundredths run out, borrow one second, or a minute when seconds are also 0,
+			// keeping the overshoot below 0.
 			if(GameManager.Instance.f_Miliseconds <= 0)
 			{
 				if(GameManager.Instance.f_Seconds <= 0)
@@ -26,7 +27,7 @@ public class TimeHandler : MonoBehaviour {
 				{
 					GameManager.Instance.f_Seconds--;
 				}
-				GameManager.Instance.f_Miliseconds = 100;	
+				GameManager.Instance.f_Miliseconds += 100;	
 			}
 			// Time.deltaTime*100 turns real seconds into hundredths.
 			GameManager.Instance.f_Miliseconds -= Time.deltaTime*100;

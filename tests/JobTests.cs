@@ -83,11 +83,10 @@ public class JobTests {
 
 	[Fact]
 	public void ArrowTurnsTowardTheLevelObjective () {
-		// Levels 9 and 10 point at Level8, as written.
-		foreach (int[] levelAndTarget in new[] { new[] { 3, 3 }, new[] { 9, 8 } }) {
+		foreach (int[] levelAndTarget in new[] { new[] { 3, 3 }, new[] { 9, 9 }, new[] { 10, 10 } }) {
 			Start(1, 0, levelAndTarget[0]);
 			Scene.Frames(1);
-			Assert.Equal(40 * levelAndTarget[1], Scene.Angle("Arrow"), 3);
+			Assert.Equal(30 * levelAndTarget[1], Scene.Angle("Arrow"), 3);
 		}
 		// Another level, or another mode, leaves it.
 		Start(1, 0, 11);
