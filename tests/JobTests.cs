@@ -83,10 +83,10 @@ public class JobTests {
 
 	[Fact]
 	public void ArrowTurnsTowardTheLevelObjective () {
-		foreach (int[] levelAndTarget in new[] { new[] { 3, 3 }, new[] { 9, 9 }, new[] { 10, 10 } }) {
-			Start(1, 0, levelAndTarget[0]);
+		foreach (int level in new[] { 3, 9, 10 }) {
+			Start(1, 0, level);
 			Scene.Frames(1);
-			Assert.Equal(30 * levelAndTarget[1], Scene.Angle("Arrow"), 3);
+			Assert.Equal(30 * level, Scene.Angle("Arrow"), 3);
 		}
 		// Another level, or another mode, leaves it.
 		Start(1, 0, 11);
