@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Concurrent;
 using Edelweiss.DecalSystem;
 
 public class DS_Decals : Decals
