@@ -1,11 +1,11 @@
-// One test a job (../shared/DESIGN.md), each on a fresh example scene run through the engine
+// One test a feature of the game, each on a fresh example scene run through the engine
 // stand-in's frames. GameManager and the scene are shared, so the tests run one at a time.
 using UnityEngine;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class JobTests {
+public class FeatureTests {
 	static readonly Color Grey = new Color(0.5f, 0.5f, 0.5f);
 
 	static GameManager Start (int mode, int bus = 0, int level = 1) {
